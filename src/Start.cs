@@ -1,0 +1,4 @@
+internal static class Start
+{
+  public static void Main() => _SmallBasicProgram._Main();
+}
