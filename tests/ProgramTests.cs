@@ -29,10 +29,6 @@ public class ProgramTests
   [Fact]
   public void FliesTheBird()
   {
-    string[] lines = output.Split('\n');
-    int added = Array.IndexOf(lines, "AddTriangle Triangle1 172 245 175 250 178 245 OrangeRed 2 Blue");
-    Assert.True(added >= 0);
-    Assert.Equal("Animate Triangle1 125 200 1500", lines[added + 1]);
-    Assert.Equal("Animate Triangle1 800 -100 2000", lines[added + 2]);
+    Assert.Contains("AddTriangle Triangle1 172 245 175 250 178 245 OrangeRed 2 Blue\nAnimate Triangle1 125 200 1500\nAnimate Triangle1 800 -100 2000\n", output);
   }
 }
