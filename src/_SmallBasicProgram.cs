@@ -1,4 +1,3 @@
-using System;
 using Microsoft.SmallBasic.Library;
 
 internal sealed class _SmallBasicProgram
@@ -62,9 +61,5 @@ internal sealed class _SmallBasicProgram
     Microsoft.SmallBasic.Library.Shapes.Animate(bird, 800, -100, 2000);
     Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
-  }
-
-  public _SmallBasicProgram()
-  {
   }
 }
