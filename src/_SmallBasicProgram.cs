@@ -26,11 +26,11 @@ internal sealed class _SmallBasicProgram
     Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = "SeaGreen";
     i = 0;
     // Runs n = 0..70, so the last blade sits at x = 700, the window's right edge.
-    while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((i <= 70)))
+    while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i <= 70))
     {
       // Blade n stands at x = 10n from the window bottom up to 400 - 10*sin(pi*n/4), so tips wave
       // 10 px around y = 400 with period 8: n=2 reaches 390, n=6 reaches 410.
-      Microsoft.SmallBasic.Library.GraphicsWindow.DrawLine((i * 10), 500, (i * 10), (400 - (10 * Microsoft.SmallBasic.Library.Math.Sin(((Microsoft.SmallBasic.Library.Math.Pi * i) / 4)))));
+      Microsoft.SmallBasic.Library.GraphicsWindow.DrawLine(i * 10, 500, i * 10, 400 - 10 * Microsoft.SmallBasic.Library.Math.Sin(Microsoft.SmallBasic.Library.Math.Pi * i / 4));
       i += 1;
     }
     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "Green";
